@@ -12,6 +12,12 @@ namespace TelmeNia
         static void Main()
         {
             mdiConnection objRsClient = new mdiConnection();
+            if (!objRsClient.getCheckKey())
+            {
+                frmUserKeyInsert ofrmUserKeyInsert = new frmUserKeyInsert();
+                ofrmUserKeyInsert.ShowDialog();
+                return;
+            }
             frmSplash ofrmSplash = new frmSplash();
             if (ofrmSplash.ShowDialog()== DialogResult.OK)
             {

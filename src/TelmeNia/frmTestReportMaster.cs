@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data.OleDb;
 
-using RichTextBoxPrintCtrl;
 
 #endregion
 

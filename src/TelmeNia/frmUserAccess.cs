@@ -105,7 +105,7 @@ namespace TelmeNia
                 if (dt .Rows .Count >0)
                 {
                     txtUserName.Text = u.getReturnValue("user_master", "um_name", "um_code", umid);
-                    if (Convert.ToInt16(dt.Rows[0]["ua_cls"]) == 1)
+                    if (Convert.ToInt16(dt.Rows[0]["ua_rnm"]) == 1)
                     {
                         chkdReportNameMaster.Checked = true;
                     }
@@ -113,7 +113,7 @@ namespace TelmeNia
                     {
                         chkdReportNameMaster.Checked = false;
                     }
-                    if (Convert.ToInt16(dt.Rows[0]["ua_pm"]) == 1)
+                    if (Convert.ToInt16(dt.Rows[0]["ua_pam"]) == 1)
                     {
                         chkPatientMaster.Checked = true;
                     }
@@ -121,7 +121,7 @@ namespace TelmeNia
                     {
                         chkPatientMaster.Checked = false;
                     }
-                    if (Convert.ToInt16(dt.Rows[0]["ua_gm"]) == 1)
+                    if (Convert.ToInt16(dt.Rows[0]["ua_dtm"]) == 1)
                     {
                         chkDoctorCommissionMaster.Checked = true;
                     }
@@ -129,7 +129,7 @@ namespace TelmeNia
                     {
                         chkDoctorCommissionMaster.Checked = false;
                     }
-                    if (Convert.ToInt16(dt.Rows[0]["ua_em"]) == 1)
+                    if (Convert.ToInt16(dt.Rows[0]["ua_dgm"]) == 1)
                     {
                         chkDiagnosticMaster.Checked = true;
                     }
@@ -137,7 +137,7 @@ namespace TelmeNia
                     {
                         chkDiagnosticMaster.Checked = false;
                     }
-                    if (Convert.ToInt16(dt.Rows[0]["ua_cat"]) == 1)
+                    if (Convert.ToInt16(dt.Rows[0]["ua_dom"]) == 1)
                     {
                         ckdDoctorMaster.Checked = true;
                     }
@@ -147,7 +147,7 @@ namespace TelmeNia
                     }
 
 
-                    if (Convert.ToInt16(dt.Rows[0]["ua_sbe"]) == 1)
+                    if (Convert.ToInt16(dt.Rows[0]["ua_pbg"]) == 1)
                     {
                         chkPathBill.Checked = true;
                     }
@@ -156,7 +156,7 @@ namespace TelmeNia
                         chkPathBill.Checked  = false ;
                     }
 
-                    if (Convert.ToInt16(dt.Rows[0]["ua_sae"]) == 1)
+                    if (Convert.ToInt16(dt.Rows[0]["ua_pre"]) == 1)
                     {
                         chkPathologyEntry.Checked = true;
                     }
@@ -164,7 +164,7 @@ namespace TelmeNia
                     {
                         chkPathologyEntry.Checked = false;
                     }
-                    if (Convert.ToInt16(dt.Rows[0]["ua_sfe"]) == 1)
+                    if (Convert.ToInt16(dt.Rows[0]["ua_rde"]) == 1)
                     {
                         chkRptDelivEntry.Checked = true;
                     }
@@ -172,7 +172,7 @@ namespace TelmeNia
                     {
                         chkRptDelivEntry.Checked = false;
                     }
-                    if (Convert.ToInt16(dt.Rows[0]["ua_fee_coll"]) == 1)
+                    if (Convert.ToInt16(dt.Rows[0]["ua_dcr"]) == 1)
                     {
                         ckdDueCollectRpt.Checked  = true;
                     }
@@ -180,7 +180,7 @@ namespace TelmeNia
                     {
                         ckdDueCollectRpt.Checked   = false;
                     }
-                    if (Convert.ToInt16(dt.Rows[0]["ua_fee_due"]) == 1)
+                    if (Convert.ToInt16(dt.Rows[0]["ua_bcr"]) == 1)
                     {
                         ckdBillCollectionRpt.Checked = true;
                     }
@@ -188,7 +188,7 @@ namespace TelmeNia
                     {
                         ckdBillCollectionRpt.Checked = false;
                     }
-                    if (Convert.ToInt16(dt.Rows[0]["ua_fee_sum"]) == 1)
+                    if (Convert.ToInt16(dt.Rows[0]["ua_dcm"]) == 1)
                     {
                         ckdDoctorCommRpt.Checked = true;
                     }
@@ -213,6 +213,14 @@ namespace TelmeNia
                     {
                         chkdRptDelivRpt.Checked = false;
                     }
+                    ckdExamTypemaster.Checked = Convert.ToInt16(dt.Rows[0]["ua_etm"]) == 1;
+                    ckdCommOnReport.Checked = Convert.ToInt16(dt.Rows[0]["ua_dar"]) == 1;
+                    ckdCollOnUser.Checked = Convert.ToInt16(dt.Rows[0]["ua_coll"]) == 1;
+                    ckdAddNewUser.Checked = Convert.ToInt16(dt.Rows[0]["ua_anu"]) == 1;
+                    ckdChangePassWord.Checked = Convert.ToInt16(dt.Rows[0]["ua_cpw"]) == 1;
+                    ckdUserAccess.Checked = Convert.ToInt16(dt.Rows[0]["ua_uas"]) == 1;
+                    ckdBackUp.Checked = Convert.ToInt16(dt.Rows[0]["ua_bak"]) == 1;
+                    ckdRestore.Checked = Convert.ToInt16(dt.Rows[0]["ua_res"]) == 1;
                     if (Convert.ToInt16(dt.Rows[0]["ua_srh"]) == 1)
                     {
                         chkdSearch.Checked = true;
@@ -271,6 +279,7 @@ namespace TelmeNia
 
                     
                     dr["ua_um_name"] = txtUserName.Text.Trim();
+                    dr["ua_um_code"] = u.getReturnValue("user_master", "um_code", "um_name", txtUserName.Text.Trim());
                     if (ckdExamTypemaster.Checked)
                     {
                         Unit = 1;
@@ -706,6 +715,7 @@ namespace TelmeNia
             cmd.ExecuteNonQuery();
             if (opened)
                 u.conn.Close();
+            updateFlg = false;
             recordSave();
         }
 

@@ -12,6 +12,7 @@ namespace TelmeNia
 
     public class mdiConnection
     {
+        public static readonly string dbFile = Path.Combine(Application.StartupPath, "pathology.mdb");
         private bool SpaceOk;
         public OleDbConnection conn = new OleDbConnection();
 

@@ -63,7 +63,7 @@ namespace TelmeNia
                         {
                             File.Delete(FileName);
                         }
-                        File.Copy(Application.StartupPath + "\\pathology.accdb", FileName);
+                        File.Copy(mdiConnection.dbFile, FileName);
                     }
                     catch (Exception ex)
                     {
@@ -83,6 +83,12 @@ namespace TelmeNia
             {
                 for (int i = 0; i <= dt.Rows.Count - 1; i++)
                 {
+                    DateTime billDate = Convert.ToDateTime(dt.Rows[i]["bm_date"]).Date;
+                    if (billDate >= dateFrom.Value.Date && billDate <= dateTo.Value.Date)
+                    {
+                        u.getNonExecuteQuery("delete from billing_details where bd_bm_code='" + dt.Rows[i]["bm_code"].ToString().Replace("'", "''") + "'");
+                        u.getNonExecuteQuery("delete from billing_master where bm_code='" + dt.Rows[i]["bm_code"].ToString().Replace("'", "''") + "'");
+                    }
                     proBar.Value = proBar.Value + 1;
                 }
             }
@@ -111,7 +117,7 @@ namespace TelmeNia
                     {
                         File.Delete(FileName);
                     }
-                    File.Copy(Application.StartupPath+ "\\pathology.accdb", FileName);
+                    File.Copy(mdiConnection.dbFile, FileName);
                 }
                 catch (Exception ex)
                 {

@@ -1,0 +1,6 @@
+namespace TelmeNia
+{
+    public class mdiWordConversion
+    {
+    }
+}
