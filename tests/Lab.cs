@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using TelmeNia;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+// Drives the program's own forms: a fresh database where the program looks for it, handlers called as a
+// click would call them, and each message box or modal form that a handler opens answered from a timer.
+static class Lab
+{
+    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+    public static void FreshDb()
+    {
+        SqliteConnection.ClearAllPools();
+        File.Delete(mdiConnection.dbFile);
+        using (SqliteConnection conn = new SqliteConnection("Data Source=" + mdiConnection.dbFile))
+        {
+            conn.Open();
+            new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pathology.sql")), conn).ExecuteNonQuery();
+        }
+    }
+
+    public static DataTable Query(string sql)
+    {
+        return new mdiConnection().getDataTable(sql);
+    }
+
+    public static void Exec(string sql)
+    {
+        new mdiConnection().getNonExecuteQuery(sql);
+    }
+
+    public static T Get<T>(object target, string field)
+    {
+        return (T)target.GetType().GetField(field, Any).GetValue(target);
+    }
+
+    public static object Call(object target, string method, params object[] args)
+    {
+        return target.GetType().GetMethod(method, Any).Invoke(target, args);
+    }
+
+    // Clicks a handler (name_Click(sender, e)) of the form.
+    public static void Click(object form, string handler)
+    {
+        Call(form, handler, null, EventArgs.Empty);
+    }
+
+    public static T Open<T>(T form) where T : Form
+    {
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    // Runs act; each message box is answered with answer (OK where it only has OK) and its text recorded;
+    // any other form that opens meanwhile is handed once to onForm.
+    public static List<string> Run(Action act, DialogResult answer = DialogResult.Yes, Action<Form> onForm = null)
+    {
+        List<string> messages = new List<string>();
+        HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+        HashSet<Form> handed = new HashSet<Form>();
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f.GetType().Name == "MessageBoxForm")
+                {
+                    messages.Add(Get<string>(f, "msgbox_text"));
+                    f.DialogResult = Get<MessageBoxButtons>(f, "msgbox_buttons") == MessageBoxButtons.OK ? DialogResult.OK : answer;
+                }
+                else if (!before.Contains(f) && f.Visible && handed.Add(f))
+                {
+                    if (onForm != null) onForm(f); else f.Close();
+                }
+            }
+        };
+        timer.Start();
+        try
+        {
+            act();
+        }
+        finally
+        {
+            timer.Stop();
+        }
+        return messages;
+    }
+
+    // The lookup (frmPp4) picks the row whose first cell is code.
+    public static Action<Form> Pick(string code)
+    {
+        return f =>
+        {
+            DataGridView grd = Get<DataGridView>(f, "grdView");
+            grd.CurrentCell = grd.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == code).Cells[0];
+            Call(f, "grdView_DoubleClick", null, EventArgs.Empty);
+        };
+    }
+}
