@@ -11,6 +11,9 @@ namespace TelmeNia
         private ToolStripMenuItem mnuExamType;
         private ToolStripMenuItem mnuDiagnosticMaster;
         private ToolStripMenuItem mnuDoctorComm;
+        private ToolStripMenuItem mnuEntry;
+        private ToolStripMenuItem mnuBillEntry;
+        private ToolStripMenuItem mnuSearch;
         private ToolStripMenuItem mnuReports;
         private ToolStripMenuItem mnuBillCollection;
         private ToolStripMenuItem mnuCommOnReport;
@@ -50,6 +53,16 @@ namespace TelmeNia
         private void mnuDoctorComm_Click(object sender, EventArgs e)
         {
             openChild(new frmDoctorComm());
+        }
+
+        private void mnuBillEntry_Click(object sender, EventArgs e)
+        {
+            openChild(new frmBillEntry());
+        }
+
+        private void mnuSearch_Click(object sender, EventArgs e)
+        {
+            openChild(new frmSearch());
         }
 
         private void mnuBillCollection_Click(object sender, EventArgs e)
@@ -99,6 +112,9 @@ namespace TelmeNia
             this.mnuExamType = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDiagnosticMaster = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDoctorComm = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEntry = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuBillEntry = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSearch = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuBillCollection = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCommOnReport = new System.Windows.Forms.ToolStripMenuItem();
@@ -114,6 +130,7 @@ namespace TelmeNia
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuMaster,
+            this.mnuEntry,
             this.mnuReports,
             this.mnuUtility,
             this.mnuExit});
@@ -153,6 +170,26 @@ namespace TelmeNia
             this.mnuDoctorComm.Name = "mnuDoctorComm";
             this.mnuDoctorComm.Text = "Doctor Commission";
             this.mnuDoctorComm.Click += new System.EventHandler(this.mnuDoctorComm_Click);
+            // 
+            // mnuEntry
+            // 
+            this.mnuEntry.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuBillEntry,
+            this.mnuSearch});
+            this.mnuEntry.Name = "mnuEntry";
+            this.mnuEntry.Text = "Entry";
+            // 
+            // mnuBillEntry
+            // 
+            this.mnuBillEntry.Name = "mnuBillEntry";
+            this.mnuBillEntry.Text = "Bill Entry";
+            this.mnuBillEntry.Click += new System.EventHandler(this.mnuBillEntry_Click);
+            // 
+            // mnuSearch
+            // 
+            this.mnuSearch.Name = "mnuSearch";
+            this.mnuSearch.Text = "Search";
+            this.mnuSearch.Click += new System.EventHandler(this.mnuSearch_Click);
             // 
             // mnuReports
             // 
