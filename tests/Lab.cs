@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -37,14 +40,23 @@ static class Lab
         new mdiConnection().getNonExecuteQuery(sql);
     }
 
+    static MemberInfo Member(object target, string name)
+    {
+        for (Type t = target.GetType(); ; t = t.BaseType)
+        {
+            MemberInfo[] found = t.GetMember(name, Any);
+            if (found.Length > 0) return found[0];
+        }
+    }
+
     public static T Get<T>(object target, string field)
     {
-        return (T)target.GetType().GetField(field, Any).GetValue(target);
+        return (T)((FieldInfo)Member(target, field)).GetValue(target);
     }
 
     public static object Call(object target, string method, params object[] args)
     {
-        return target.GetType().GetMethod(method, Any).Invoke(target, args);
+        return ((MethodInfo)Member(target, method)).Invoke(target, args);
     }
 
     // Clicks a handler (name_Click(sender, e)) of the form.
@@ -104,5 +116,50 @@ static class Lab
             grd.CurrentCell = grd.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == code).Cells[0];
             Call(f, "grdView_DoubleClick", null, EventArgs.Empty);
         };
+    }
+}
+
+// Prints a document to a PostScript file and returns its text (ghostscript's ps2pdf, then pdftotext).
+// Mono's PostScript page takes the program's hundredths of an inch as points, so each page is scaled
+// by 72/100 to keep the whole A4 page on the paper.
+class PrintedText : PrintController
+{
+    StandardPrintController inner = new StandardPrintController();
+
+    public static string Of(PrintDocument doc, Action print)
+    {
+        string ps = Path.Combine(Path.GetTempPath(), "telmenia-test.ps");
+        File.Delete(ps);
+        doc.PrinterSettings.PrintToFile = true;
+        doc.PrinterSettings.PrintFileName = ps;
+        doc.PrintController = new PrintedText();
+        print();
+        Process.Start(new ProcessStartInfo("ps2pdf", ps + " " + ps + ".pdf") { UseShellExecute = false }).WaitForExit();
+        Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout " + ps + ".pdf -") { UseShellExecute = false, RedirectStandardOutput = true });
+        string text = p.StandardOutput.ReadToEnd();
+        p.WaitForExit();
+        return text;
+    }
+
+    public override void OnStartPrint(PrintDocument document, PrintEventArgs e)
+    {
+        inner.OnStartPrint(document, e);
+    }
+
+    public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+    {
+        Graphics g = inner.OnStartPage(document, e);
+        g.ScaleTransform(0.72f, 0.72f);
+        return g;
+    }
+
+    public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
+    {
+        inner.OnEndPage(document, e);
+    }
+
+    public override void OnEndPrint(PrintDocument document, PrintEventArgs e)
+    {
+        inner.OnEndPrint(document, e);
     }
 }

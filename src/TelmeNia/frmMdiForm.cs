@@ -14,6 +14,9 @@ namespace TelmeNia
         private ToolStripMenuItem mnuEntry;
         private ToolStripMenuItem mnuBillEntry;
         private ToolStripMenuItem mnuSearch;
+        private ToolStripMenuItem mnuResultEntry;
+        private ToolStripMenuItem mnuDoctorSignat;
+        private ToolStripMenuItem mnuPending;
         private ToolStripMenuItem mnuReports;
         private ToolStripMenuItem mnuBillCollection;
         private ToolStripMenuItem mnuCommOnReport;
@@ -33,6 +36,11 @@ namespace TelmeNia
         {
             frm.MdiParent = this;
             frm.Show();
+        }
+
+        private void frmMdiForm_Load(object sender, EventArgs e)
+        {
+            openChild(new frmToolBar());
         }
 
         private void mnuReportNameMaster_Click(object sender, EventArgs e)
@@ -63,6 +71,21 @@ namespace TelmeNia
         private void mnuSearch_Click(object sender, EventArgs e)
         {
             openChild(new frmSearch());
+        }
+
+        private void mnuResultEntry_Click(object sender, EventArgs e)
+        {
+            openChild(new frmResultEntry());
+        }
+
+        private void mnuDoctorSignat_Click(object sender, EventArgs e)
+        {
+            openChild(new frmDoctorSignat());
+        }
+
+        private void mnuPending_Click(object sender, EventArgs e)
+        {
+            openChild(new frmPending());
         }
 
         private void mnuBillCollection_Click(object sender, EventArgs e)
@@ -115,6 +138,9 @@ namespace TelmeNia
             this.mnuEntry = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuBillEntry = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSearch = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuResultEntry = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDoctorSignat = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPending = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuBillCollection = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCommOnReport = new System.Windows.Forms.ToolStripMenuItem();
@@ -175,7 +201,10 @@ namespace TelmeNia
             // 
             this.mnuEntry.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuBillEntry,
-            this.mnuSearch});
+            this.mnuSearch,
+            this.mnuResultEntry,
+            this.mnuDoctorSignat,
+            this.mnuPending});
             this.mnuEntry.Name = "mnuEntry";
             this.mnuEntry.Text = "Entry";
             // 
@@ -190,6 +219,24 @@ namespace TelmeNia
             this.mnuSearch.Name = "mnuSearch";
             this.mnuSearch.Text = "Search";
             this.mnuSearch.Click += new System.EventHandler(this.mnuSearch_Click);
+            // 
+            // mnuResultEntry
+            // 
+            this.mnuResultEntry.Name = "mnuResultEntry";
+            this.mnuResultEntry.Text = "Result Entry";
+            this.mnuResultEntry.Click += new System.EventHandler(this.mnuResultEntry_Click);
+            // 
+            // mnuDoctorSignat
+            // 
+            this.mnuDoctorSignat.Name = "mnuDoctorSignat";
+            this.mnuDoctorSignat.Text = "Doctor Signature";
+            this.mnuDoctorSignat.Click += new System.EventHandler(this.mnuDoctorSignat_Click);
+            // 
+            // mnuPending
+            // 
+            this.mnuPending.Name = "mnuPending";
+            this.mnuPending.Text = "Report Delivery";
+            this.mnuPending.Click += new System.EventHandler(this.mnuPending_Click);
             // 
             // mnuReports
             // 
@@ -255,6 +302,7 @@ namespace TelmeNia
             this.Name = "frmMdiForm";
             this.Text = "TelmeNia Pathology Laboratory";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Load += new System.EventHandler(this.frmMdiForm_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);
