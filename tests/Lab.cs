@@ -132,8 +132,11 @@ class PrintedText : PrintController
         File.Delete(ps);
         doc.PrinterSettings.PrintToFile = true;
         doc.PrinterSettings.PrintFileName = ps;
+        PrintController before = doc.PrintController;
         doc.PrintController = new PrintedText();
         print();
+        doc.PrintController = before;
+        doc.PrinterSettings.PrintToFile = false;
         Process.Start(new ProcessStartInfo("ps2pdf", ps + " " + ps + ".pdf") { UseShellExecute = false }).WaitForExit();
         Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout " + ps + ".pdf -") { UseShellExecute = false, RedirectStandardOutput = true });
         string text = p.StandardOutput.ReadToEnd();
