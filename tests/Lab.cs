@@ -72,7 +72,7 @@ static class Lab
         return form;
     }
 
-    // Runs act; each message box is answered with answer (OK where it only has OK) and its text recorded;
+    // Runs act; each message box is answered with answer (Yes as OK where it has OK) and its text recorded;
     // any other form that opens meanwhile is handed once to onForm.
     public static List<string> Run(Action act, DialogResult answer = DialogResult.Yes, Action<Form> onForm = null)
     {
@@ -87,7 +87,8 @@ static class Lab
                 if (f.GetType().Name == "MessageBoxForm")
                 {
                     messages.Add(Get<string>(f, "msgbox_text"));
-                    f.DialogResult = Get<MessageBoxButtons>(f, "msgbox_buttons") == MessageBoxButtons.OK ? DialogResult.OK : answer;
+                    MessageBoxButtons buttons = Get<MessageBoxButtons>(f, "msgbox_buttons");
+                    f.DialogResult = buttons == MessageBoxButtons.OK || (buttons == MessageBoxButtons.OKCancel && answer == DialogResult.Yes) ? DialogResult.OK : answer;
                 }
                 else if (!before.Contains(f) && f.Visible && handed.Add(f))
                 {
@@ -105,6 +106,17 @@ static class Lab
             timer.Stop();
         }
         return messages;
+    }
+
+    // A file dialog chooses path.
+    public static Action<Form> Choose(string path)
+    {
+        return f =>
+        {
+            CommonDialog dialog = Get<CommonDialog>(f, "owner");
+            Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Get<Button>(dialog, "openSaveButton").PerformClick();
+        };
     }
 
     // The lookup (frmPp4) picks the row whose first cell is code.
