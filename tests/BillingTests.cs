@@ -8,7 +8,7 @@ using Xunit;
 public class BillingTests
 {
     // A bill made through Bill Entry: CBC 150 + LFT 300, discount 50, paid 300; returns its bill no.
-    public static string MakeBill(string patient)
+    internal static string MakeBill(string patient)
     {
         frmBillEntry f = Lab.Open(new frmBillEntry());
         string code = Lab.Get<Label>(f, "lblCode").Text;
@@ -26,7 +26,7 @@ public class BillingTests
         return code;
     }
 
-    public static void Masters()
+    internal static void Masters()
     {
         Lab.FreshDb();
         Lab.Exec("insert into report_name_master values ('RM20260100001','CBC',150,'ONE')");

@@ -99,7 +99,7 @@ public class MasterTests
         string id = dt.Rows[0]["dgm_id"].ToString();
         Lab.Run(() => Lab.Click(f, "tbbOpen_Click"), onForm: Lab.Pick(id));
         Assert.Equal("Haemoglobin", name.Text);
-        Assert.Equal(1, types.CheckedItems.Count);
+        Assert.Single(types.CheckedItems);
         Lab.Click(f, "tbbModify_Click");
         name.Text = "Hb";
         Lab.Run(() => Lab.Click(f, Save));
