@@ -35,7 +35,7 @@ public class BillingTests
     }
 
     [Fact]
-    public void BillEntrySavesTheBillAndItsTestsAndRefusesNoPatientNoTestOrATestTwice()
+    public void BillEntrySavesTheBillAndItsTestsAndRefusesNoPatientNoTestOrATestTwiceAndTotalsTheTestsLeft()
     {
         Masters();
         frmBillEntry f = Lab.Open(new frmBillEntry());
@@ -58,6 +58,21 @@ public class BillingTests
         DataTable bd = Lab.Query("select bd_rnm_code,bd_amt,bd_rpt_done,bd_sign,bd_rpt_deliv from billing_details where bd_bm_code='" + code + "' order by bd_rnm_code");
         Assert.Equal(new object[] { "RM20260100001", 150m, "N", "N", "N" }, bd.Rows[0].ItemArray);
         Assert.Equal(new object[] { "RM20260100002", 300m, "N", "N", "N" }, bd.Rows[1].ItemArray);
+
+        f = Lab.Open(new frmBillEntry());
+        code = Lab.Get<Label>(f, "lblCode").Text;
+        Lab.Get<TextBox>(f, "txtPatient").Text = "Sita";
+        foreach (string test in new[] { "RM20260100001", "RM20260100002" })
+        {
+            Lab.Get<ComboBox>(f, "comReport").SelectedValue = test;
+            Lab.Click(f, "btnAdd_Click");
+        }
+        DataGridView grid = Lab.Get<DataGridView>(f, "grdView");
+        grid.CurrentCell = grid.Rows[1].Cells[0];
+        Lab.Call(grid, "ProcessDeleteKey", Keys.Delete);
+        Lab.Run(() => Lab.Click(f, "tbbSave_Click"));
+        f.Close();
+        Assert.Equal(150m, Lab.Query("select bm_tot_amt from billing_master where bm_code='" + code + "'").Rows[0][0]);
     }
 
     [Fact]

@@ -41,7 +41,7 @@ public class MasterTests
     }
 
     [Fact]
-    public void ExamTypeSavesFindsModifiesAndIsNotDeletedWhileADiagnosticUsesIt()
+    public void ExamTypeSavesFindsDoesNotSaveAgainOnOpenModifiesAndIsNotDeletedWhileADiagnosticUsesIt()
     {
         Lab.FreshDb();
         Lab.Exec("insert into report_name_master values ('RM20260100001','CBC',150,'ONE')");
@@ -57,6 +57,8 @@ public class MasterTests
 
         Lab.Run(() => Lab.Click(f, "tbbOpen_Click"), onForm: Lab.Pick(code));
         Assert.Equal("Haematology", name.Text);
+        Lab.Run(() => Lab.Get<Button>(f, "tbbSave").PerformClick());
+        Assert.Equal(1, Lab.Query("select * from group_master").Rows.Count);
         Lab.Click(f, "tbbModify_Click");
         name.Text = "Blood";
         Lab.Run(() => Lab.Click(f, Save));

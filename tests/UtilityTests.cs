@@ -19,10 +19,13 @@ public class UtilityTests
     }
 
     [Fact]
-    public void RightsSavedForAUserComeBackExactlyAndModifyKeepsOneRow()
+    public void RightsSavedForAUserComeBackExactlyNewClearsThemModifyKeepsOneRowAndAnUnknownNameIsRefused()
     {
         Lab.FreshDb();
         frmUserAccess f = Lab.Open(new frmUserAccess());
+        Lab.Get<TextBox>(f, "txtUserName").Text = "RAVII";
+        Assert.Contains("Please Enter Valid User Name", Lab.Run(() => Lab.Click(f, "tbbSave_Click")));
+        Assert.Equal(0, Lab.Query("select * from user_access").Rows.Count);
         Lab.Run(() => Lab.Call(f, "txtprdname_KeyDown", null, new KeyEventArgs(Keys.F1)), onForm: Lab.Pick("USER"));
         Assert.Equal("USER", Lab.Get<TextBox>(f, "txtUserName").Text);
         List<CheckBox> rights = Rights(f).OrderBy(c => c.Name).ToList();
@@ -33,7 +36,7 @@ public class UtilityTests
         Assert.Equal(2L, Lab.Query("select ua_um_code from user_access").Rows[0][0]);
 
         Lab.Run(() => Lab.Click(f, "tbbNew_Click"), DialogResult.No);
-        Assert.NotEqual(saved, States(f));
+        Assert.Equal("ckdChangePassWord", string.Join(",", Rights(f).Where(c => c.Checked).Select(c => c.Name)));
         Lab.Run(() => Lab.Click(f, "tbbOpen_Click"), onForm: Lab.Pick("1"));
         Assert.Equal("USER", Lab.Get<TextBox>(f, "txtUserName").Text);
         Assert.Equal(saved, States(f));
@@ -51,7 +54,7 @@ public class UtilityTests
     }
 
     [Fact]
-    public void BackUpCopiesTheDatabaseThatRestoreBringsBackAndDeleteTakesOnlyTheRangesBills()
+    public void BackUpCopiesTheDatabaseThatRestoreBringsBackAndDeleteTakesOnlyTheRangesBillsTwice()
     {
         Lab.FreshDb();
         foreach (string bill in new[] { "BM1|2025-01-05", "BM2|2025-02-10", "BM3|2025-03-15" })
@@ -74,6 +77,10 @@ public class UtilityTests
         Assert.Contains("Are You Want To Delete Record", asked);
         Assert.Equal("BM1,BM3", string.Join(",", Lab.Query("select bm_code from billing_master order by bm_code").Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
         Assert.Equal(2, Lab.Query("select * from billing_details").Rows.Count);
+        Lab.Get<DateTimePicker>(f, "dateFrom").Value = new DateTime(2025, 1, 1);
+        File.Delete(backup + "2");
+        Lab.Run(() => Lab.Click(f, "btnDelete_Click"), onForm: Lab.Choose(backup + "2"));
+        Assert.Equal("BM3", string.Join(",", Lab.Query("select bm_code from billing_master").Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
         f.Close();
 
         frmRestore restore = Lab.Open(new frmRestore());

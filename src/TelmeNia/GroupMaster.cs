@@ -106,6 +106,7 @@ namespace TelmeNia
             frmPp4 ToolT = new frmPp4();
             ClearFld();
             checkSaveStatus();
+            tbbSave.Enabled = false;
             tbbModify.Enabled = true;
             tbbDeelet.Enabled = true;
             GlobalStaicClass.sqlString = "select gm_code as CODE,gm_name as EXAMTYPE,rnm_name as REPORTNAME, gm_rate as RATE from group_master,report_name_master where gm_rnm_code=rnm_code order by gm_code desc";

@@ -269,6 +269,11 @@ namespace TelmeNia
             calTotal();
         }
 
+        private void grdView_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        {
+            calTotal();
+        }
+
         private void txtAmt_KeyPress(object sender, KeyPressEventArgs e)
         {
             u.setOnlyNumericType(e);
@@ -500,6 +505,7 @@ namespace TelmeNia
             this.grdView.Size = new System.Drawing.Size(431, 170);
             this.grdView.TabIndex = 5;
             this.grdView.TabStop = false;
+            this.grdView.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.grdView_RowsRemoved);
             // 
             // slno
             // 

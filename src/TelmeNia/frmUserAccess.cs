@@ -51,7 +51,7 @@ namespace TelmeNia
             ckdExamTypemaster.Checked=false;
             ckdRestore.Checked=false;
             ckdUserAccess.Checked=false;
-            chkRptDelivEntry.Checked=false;
+            chkdRptDelivRpt.Checked=false;
             chkdDocSign.Checked=false;
             chkdSearch.Checked=false;                
             txtUserName.Focus();
@@ -540,7 +540,14 @@ namespace TelmeNia
         }
         private bool checkValidFld()
         {
-            return true;
+            if (u.getReturnValue("user_master", "um_code", "um_name", txtUserName.Text.Trim()) == "")
+            {
+                MessageBox.Show("Please Enter Valid User Name", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                txtUserName.Focus();
+                return false;
+            }
+            else
+                return true;
         }
         private void frmStudentMaster_KeyDown(object sender, KeyEventArgs e)
         {

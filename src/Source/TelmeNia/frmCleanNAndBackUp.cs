@@ -81,6 +81,7 @@ namespace TelmeNia
 
             if (MessageBox.Show("Are You Want To Delete Record", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
+                proBar.Value = proBar.Minimum;
                 for (int i = 0; i <= dt.Rows.Count - 1; i++)
                 {
                     DateTime billDate = Convert.ToDateTime(dt.Rows[i]["bm_date"]).Date;
