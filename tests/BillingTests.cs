@@ -73,6 +73,12 @@ public class BillingTests
         Lab.Run(() => Lab.Click(f, "tbbSave_Click"));
         f.Close();
         Assert.Equal(150m, Lab.Query("select bm_tot_amt from billing_master where bm_code='" + code + "'").Rows[0][0]);
+
+        string month = "BM" + DateTime.Today.ToString("yyyyMM");
+        Lab.Exec("insert into billing_master (bm_code) values ('" + month + "40000')");
+        Lab.Run(() => f = Lab.Open(new frmBillEntry()));
+        Assert.Equal(month + "40001", Lab.Get<Label>(f, "lblCode").Text);
+        f.Close();
     }
 
     [Fact]

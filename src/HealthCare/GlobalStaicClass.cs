@@ -36,10 +36,10 @@ namespace TelmeNia
 
             satudayCount = getCountSatu(firstDay, lastDay, satuType);
                   
-                    int s = firstDay.Day;
-                    while (lastDay.Day >= s)
+                    int s = 0;
+                    while (span.Days >= s)
                     {
-                        DateTime day = new DateTime(lastDay.Year, lastDay.Month, s);
+                        DateTime day = firstDay.AddDays(s);
                         string dayName = String.Format("{0:dddd}", day);
 
 
@@ -86,10 +86,10 @@ namespace TelmeNia
                     break;
                 case "ALTER":
                     int i = 0;
-                    int s = firstDay.Day;
-                    while (lastDay.Day >= s)
+                    int s = 0;
+                    while ((lastDay - firstDay).Days >= s)
                     {
-                        DateTime day = new DateTime(lastDay.Year, lastDay.Month, s);
+                        DateTime day = firstDay.AddDays(s);
                         string dayName = String.Format("{0:dddd}", day);
                         if ("Saturday" == dayName) { i = i + 1; }
                         switch (i)
@@ -106,10 +106,10 @@ namespace TelmeNia
                     }
                     break;
                 case "ALLTYPE":
-                    s = firstDay.Day;
-                    while (lastDay.Day >= s)
+                    s = 0;
+                    while ((lastDay - firstDay).Days >= s)
                     {
-                        DateTime day = new DateTime(lastDay.Year, lastDay.Month, s);
+                        DateTime day = firstDay.AddDays(s);
                         string dayName = String.Format("{0:dddd}", day);
                         if ("Saturday" == dayName) { satudayCount++; }
                         s++;
@@ -117,10 +117,10 @@ namespace TelmeNia
                     break;
                 case "TYPE13":
                     int j = 0;
-                    s = firstDay.Day;
-                    while (lastDay.Day >= s)
+                    s = 0;
+                    while ((lastDay - firstDay).Days >= s)
                     {
-                        DateTime day = new DateTime(lastDay.Year, lastDay.Month, s);
+                        DateTime day = firstDay.AddDays(s);
                         string dayName = String.Format("{0:dddd}", day);
                         if ("Saturday" == dayName)
                         { j = j + 1; flag = true; }
@@ -134,10 +134,10 @@ namespace TelmeNia
                     break;
                 case "TYPE24":
                     int k = 0;
-                    s = firstDay.Day;
-                    while (lastDay.Day >= s)
+                    s = 0;
+                    while ((lastDay - firstDay).Days >= s)
                     {
-                        DateTime day = new DateTime(lastDay.Year, lastDay.Month, s);
+                        DateTime day = firstDay.AddDays(s);
                         string dayName = String.Format("{0:dddd}", day);
                         if ("Saturday" == dayName)
                         { k = k + 1; flag = true; }

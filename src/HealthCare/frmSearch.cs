@@ -55,6 +55,7 @@ namespace TelmeNia
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 

@@ -99,8 +99,9 @@ namespace TelmeNia
                 new OleDbDataAdapter(sqlStr, this.conn).Fill(dt);
                 return dt;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
             return dt;
         }
@@ -116,8 +117,9 @@ namespace TelmeNia
                 adapter.Fill(dt);
                 return dt;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
             return dt;
         }
@@ -165,7 +167,7 @@ namespace TelmeNia
                     if (num4 > num2)
                     {
                         num2 = num4;
-                        num = Convert.ToInt16(str5) + 1;
+                        num = Convert.ToInt64(str5) + 1;
                     }
                 }
                 if (num < 10L)
@@ -255,17 +257,17 @@ namespace TelmeNia
                 case "O":
                     sqlStr = "select * from account_master where am_code=?";
                     dt = this.getDataTable(sqlStr, frmCode);
-                    return dt.Rows[0]["am_description"].ToString();
+                    return dt.Rows.Count > 0 ? dt.Rows[0]["am_description"].ToString() : nArray;
 
                 case "S":
                     sqlStr = "select sfm_first_name+' '+sfm_last_name as SFNAME from staff_master where sfm_code=?";
                     dt = this.getDataTable(sqlStr, frmCode);
-                    return dt.Rows[0]["SFNAME"].ToString();
+                    return dt.Rows.Count > 0 ? dt.Rows[0]["SFNAME"].ToString() : nArray;
 
                 case "T":
                     sqlStr = "select sm_first_name+' '+sm_last_name as SFNAME from student_master where sm_code=?";
                     dt = this.getDataTable(sqlStr, frmCode);
-                    return dt.Rows[0]["SFNAME"].ToString();
+                    return dt.Rows.Count > 0 ? dt.Rows[0]["SFNAME"].ToString() : nArray;
             }
             return nArray;
         }
@@ -276,6 +278,7 @@ namespace TelmeNia
             BinaryReader br = new BinaryReader(new FileStream(fileName, FileMode.Open, FileAccess.Read));
             long numBytes = new FileInfo(fileName).Length;
             buff = br.ReadBytes(Convert.ToInt32(numBytes));
+            br.Close();
             return buff;
         }
 
@@ -330,7 +333,7 @@ namespace TelmeNia
 
         public bool checkFinancialDate(DateTime userDate)
         {
-            if (this.getDataTable("select * from system_setting where #" + userDate + "# between ss_frmy and ss_toy").Rows.Count > 0)
+            if (this.getDataTable("select * from system_setting where #" + userDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# between ss_frmy and ss_toy").Rows.Count > 0)
             {
                 return true;
             }
