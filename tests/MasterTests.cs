@@ -35,8 +35,16 @@ public class MasterTests
         Assert.Equal("Complete Blood Count", Lab.Query("select rnm_name from report_name_master").Rows[0][0]);
 
         Lab.Run(() => Lab.Click(f, "tbbOpen_Click"), onForm: Lab.Pick(code));
+        Lab.Click(f, "tbbModify_Click");
+        name.Text = "CBC";
+        Lab.Run(() => Lab.Click(f, "tbbOpen_Click"), onForm: Lab.Pick(code));
+        Assert.Equal("CBC", Lab.Query("select rnm_name from report_name_master").Rows[0][0]);
         Lab.Run(() => Lab.Click(f, "tbbDeelet_Click"));
         Assert.Equal(0, Lab.Query("select * from report_name_master").Rows.Count);
+        name.Text = "ESR";
+        Lab.Call(f, "frmCustomerMaster_KeyDown", null, new KeyEventArgs(Keys.F8));
+        Lab.Run(() => Lab.Call(f, "frmCustomerMaster_KeyDown", null, new KeyEventArgs(Keys.F10)));
+        Assert.Equal("ESR", Lab.Query("select rnm_name from report_name_master").Rows[0][0]);
         f.Close();
     }
 
@@ -66,10 +74,18 @@ public class MasterTests
 
         Lab.Exec("insert into diagnostic_details (dgd_dgm_id, dgd_gm_code) values (1,'" + code + "')");
         Lab.Run(() => Lab.Click(f, "tbbOpen_Click"), onForm: Lab.Pick(code));
+        Lab.Click(f, "tbbModify_Click");
+        name.Text = "Haematology";
+        Lab.Run(() => Lab.Click(f, "tbbOpen_Click"), onForm: Lab.Pick(code));
+        Assert.Equal("Haematology", Lab.Query("select gm_name from group_master").Rows[0][0]);
         Assert.Contains("This Record Already Used In Data Entry", Lab.Run(() => Lab.Click(f, "tbbDeelet_Click")));
         Lab.Exec("delete from diagnostic_details");
         Lab.Run(() => Lab.Click(f, "tbbDeelet_Click"));
         Assert.Equal(0, Lab.Query("select * from group_master").Rows.Count);
+        name.Text = "Urine";
+        Lab.Call(f, "frmCustomerMaster_KeyDown", null, new KeyEventArgs(Keys.F8));
+        Lab.Run(() => Lab.Call(f, "frmCustomerMaster_KeyDown", null, new KeyEventArgs(Keys.F10)));
+        Assert.Equal("Urine", Lab.Query("select gm_name from group_master").Rows[0][0]);
         f.Close();
     }
 
@@ -110,8 +126,32 @@ public class MasterTests
         Assert.Equal("Hb", dt.Rows[0]["dgm_name"]);
 
         Lab.Run(() => Lab.Click(f, "tbbOpen_Click"), onForm: Lab.Pick(id));
+        Lab.Click(f, "tbbModify_Click");
+        name.Text = "Haemoglobin";
+        Lab.Run(() => Lab.Click(f, "tbbOpen_Click"), onForm: Lab.Pick(id));
+        Assert.Equal("Haemoglobin", Lab.Query("select dgm_name from diagnostic_master").Rows[0][0]);
         Lab.Run(() => Lab.Click(f, "tbbDeelet_Click"));
         Assert.Equal(0, Lab.Query("select * from diagnostic_master").Rows.Count);
+        name.Text = "ESR";
+        types.SetItemChecked(0, true);
+        Lab.Call(f, "frmCustomerMaster_KeyDown", null, new KeyEventArgs(Keys.F8));
+        Lab.Run(() => Lab.Call(f, "frmCustomerMaster_KeyDown", null, new KeyEventArgs(Keys.F10)));
+        Assert.Equal("ESR", Lab.Query("select dgm_name from diagnostic_master").Rows[0][0]);
+
+        id = Lab.Query("select dgm_id from diagnostic_master").Rows[0][0].ToString();
+        frmDiagnosticMaster twin = Lab.Open(new frmDiagnosticMaster());
+        Lab.Run(() => Lab.Click(twin, "tbbOpen_Click"), onForm: Lab.Pick(id));
+        Lab.Click(twin, "tbbModify_Click");
+        Lab.Get<TextBox>(twin, "txtName").Text = "Hb";
+        Lab.Run(() => Lab.Click(twin, "tbbOpen_Click"), onForm: Lab.Pick(id));
+        Assert.Equal("Hb", Lab.Query("select dgm_name from diagnostic_master").Rows[0][0]);
+        Lab.Click(twin, "tbbNew_Click");
+        Lab.Get<TextBox>(twin, "txtName").Text = "ESR";
+        Lab.Get<CheckedListBox>(twin, "ckdListBox").SetItemChecked(0, true);
+        Lab.Call(twin, "frmCustomerMaster_KeyDown", null, new KeyEventArgs(Keys.F8));
+        Lab.Run(() => Lab.Call(twin, "frmCustomerMaster_KeyDown", null, new KeyEventArgs(Keys.F10)));
+        Assert.Equal(2, Lab.Query("select * from diagnostic_master").Rows.Count);
+        twin.Close();
         f.Close();
     }
 
@@ -133,6 +173,7 @@ public class MasterTests
         Lab.Get<TextBox>(f, "txtCommPer").Text = "20";
         Assert.Equal(new[] { "Data Already Present In Grid" }, Lab.Run(() => Lab.Click(f, "btnAdd_Click")));
         Assert.Single(grid.Rows);
+        Lab.Call(f, "frmStudentMaster_KeyDown", null, new KeyEventArgs(Keys.F8));
         Lab.Run(() => Lab.Click(f, Save));
         DataTable dt = Lab.Query("select * from doctor_comm_master,doctor_comm_details,doctor_master where dcm_code=dcd_dcm_code and dcm_dm_code=dm_code");
         Assert.Equal(1, dt.Rows.Count);

@@ -104,8 +104,8 @@ namespace TelmeNia
         private void recordOpen()
         {
             frmPp4 ToolT = new frmPp4();
-            ClearFld();
             checkSaveStatus();
+            ClearFld();
             tbbSave.Enabled = false;
             tbbModify.Enabled = true;
             tbbDeelet.Enabled = true;
@@ -153,6 +153,10 @@ namespace TelmeNia
 
         private void recordModify()
         {
+            if (code == "")
+            {
+                return;
+            }
             updateFlg = true;
             saveStatus = true;
             tbbModify.Enabled = false;

@@ -139,8 +139,8 @@ namespace TelmeNia
         void recordOpen()
         {
             frmPp4 f4 = new frmPp4();
-            ClearFld();
             checkSaveStatus();
+            ClearFld();
             tbbSave.Enabled = false;
             tbbModify.Enabled = true;
             tbbDeelet.Enabled = true;
@@ -212,6 +212,10 @@ namespace TelmeNia
 
         void recordModify()
         {
+            if (code == 0)
+            {
+                return;
+            }
             updateFlg = true;
             saveStatus = true;
             tbbModify.Enabled = false;

@@ -771,6 +771,8 @@ namespace TelmeNia
 
         void recordModify()
         {
+            if (code == "")
+                return;
             tbbModify.Enabled = false;
             tbbSave.Enabled = true;
             tbbDeelet.Enabled = true;

@@ -498,8 +498,8 @@ namespace TelmeNia
         private void recordOpen()
         {
             frmPp4 pp4 = new frmPp4();
-            ClearFld();
             checkSaveStatus();
+            ClearFld();
             tbbSave.Enabled = false;
             tbbModify.Enabled = true;
             tbbDeelet.Enabled = true;
@@ -556,6 +556,10 @@ namespace TelmeNia
         }
         private void recordModify()
         {
+            if (code == "")
+            {
+                return;
+            }
             updateFlg = true;
 
             saveStatus = true;

@@ -126,8 +126,8 @@ namespace TelmeNia
 
             frmPp4 p4 = new frmPp4();
 
-            ClearFld();
             checkSaveStatus();
+            ClearFld();
             tbbSave.Enabled = false;
             tbbModify.Enabled = true;
             tbbDeelet.Enabled = true;
@@ -202,6 +202,8 @@ namespace TelmeNia
         //code for record modify
         private void recordModify()
         {
+            if (code == 0)
+                return;
             updateFlg = true;
             saveStatus = true;
             tbbModify.Enabled = false;
