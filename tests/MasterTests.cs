@@ -168,6 +168,8 @@ public class MasterTests
         Lab.Get<ComboBox>(f, "comReport").SelectedValue = "RM20260100001";
         doctor.Text = "Dr Rao";
         Assert.Contains("Please Enter Report Name Details By Click Add Button", Lab.Run(() => Lab.Click(f, Save)));
+        Lab.Get<TextBox>(f, "txtCommPer").Text = "AB";
+        Assert.Equal(new[] { "Please Enter Quantity" }, Lab.Run(() => Lab.Click(f, "btnAdd_Click")));
         Lab.Get<TextBox>(f, "txtCommPer").Text = "10";
         Lab.Click(f, "btnAdd_Click");
         Lab.Get<TextBox>(f, "txtCommPer").Text = "20";

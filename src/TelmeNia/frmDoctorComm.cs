@@ -1001,7 +1001,7 @@ namespace TelmeNia
                 MessageBox.Show("Please Enter Test Name", "Test Name Not Found", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 comReport.Focus();
             }
-            else if (txtCommPer.Text == "")
+            else if (txtCommPer.Text == "" || !decimal.TryParse(txtCommPer.Text, out _))
             {
                 MessageBox.Show("Please Enter Quantity", "Inform", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 txtCommPer.Focus();
