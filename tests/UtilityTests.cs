@@ -34,6 +34,8 @@ public class UtilityTests
         string saved = States(f);
         Lab.Run(() => Lab.Click(f, "tbbSave_Click"));
         Assert.Equal(2L, Lab.Query("select ua_um_code from user_access").Rows[0][0]);
+        Lab.Run(() => Lab.Click(f, "tbbSave_Click"), DialogResult.No);
+        Assert.Equal(1, Lab.Query("select * from user_access").Rows.Count);
 
         Lab.Run(() => Lab.Click(f, "tbbNew_Click"), DialogResult.No);
         Assert.Equal("ckdChangePassWord", string.Join(",", Rights(f).Where(c => c.Checked).Select(c => c.Name)));
@@ -50,6 +52,11 @@ public class UtilityTests
         string id = Lab.Query("select ua_id from user_access").Rows[0][0].ToString();
         Lab.Run(() => Lab.Click(f, "tbbOpen_Click"), onForm: Lab.Pick(id));
         Assert.Equal(saved, States(f));
+        Lab.Click(f, "tbbNew_Click");
+        Lab.Call(f, "frmStudentMaster_KeyDown", null, new KeyEventArgs(Keys.F8));
+        Lab.Get<TextBox>(f, "txtUserName").Text = "USER";
+        Lab.Run(() => Lab.Call(f, "frmStudentMaster_KeyDown", null, new KeyEventArgs(Keys.F10)));
+        Assert.Equal(1, Lab.Query("select * from user_access").Rows.Count);
         f.Close();
     }
 

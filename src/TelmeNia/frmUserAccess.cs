@@ -239,6 +239,8 @@ namespace TelmeNia
         }
         private void recordModify()
         {
+            if (id == 0)
+                return;
             if (!getCheckAdmin())
             {
                 
@@ -264,6 +266,17 @@ namespace TelmeNia
                 if (checkValidFld())
                 {
                     u.mdiConn();
+                    if (!updateFlg)
+                    {
+                        OleDbCommand cmd = new OleDbCommand("delete * from user_access where ua_um_name=?", u.conn);
+                        cmd.Parameters.AddWithValue("?", txtUserName.Text.Trim());
+                        bool opened = u.conn.State != ConnectionState.Open;
+                        if (opened)
+                            u.conn.Open();
+                        cmd.ExecuteNonQuery();
+                        if (opened)
+                            u.conn.Close();
+                    }
                     OleDbDataAdapter da = new OleDbDataAdapter("select * from user_access", u.conn);
                     OleDbCommandBuilder cb = new OleDbCommandBuilder(da);
                     cb.QuotePrefix = "[";
@@ -713,15 +726,6 @@ namespace TelmeNia
         private void tbbSave_Click(object sender, EventArgs e)
         {
             close_click = false;
-            u.mdiConn();
-            OleDbCommand cmd = new OleDbCommand("delete * from user_access where ua_um_name=?", u.conn);
-            cmd.Parameters.AddWithValue("?", txtUserName.Text.Trim());
-            bool opened = u.conn.State != ConnectionState.Open;
-            if (opened)
-                u.conn.Open();
-            cmd.ExecuteNonQuery();
-            if (opened)
-                u.conn.Close();
             updateFlg = false;
             recordSave();
         }
