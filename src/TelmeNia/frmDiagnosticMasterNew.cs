@@ -191,7 +191,7 @@ namespace TelmeNia
                             }
                         }
                     }
-                    if (dt.Rows[0]["dgm_unit"] != DBNull.Value|| dt.Rows[0]["dgm_unit"].ToString() == "")
+                    if (dt.Rows[0]["dgm_unit"] != DBNull.Value && dt.Rows[0]["dgm_unit"].ToString() != "")
                     {
                         txtPow.Visible = true;
                         txtbase.Visible = true;

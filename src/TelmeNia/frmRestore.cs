@@ -34,7 +34,7 @@ namespace TelmeNia
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(openFileDialog1.FileName + " File Open Please Close It");
+                        MessageBox.Show(ex.Message);
                     }
                 }
             }

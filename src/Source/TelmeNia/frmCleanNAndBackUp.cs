@@ -68,6 +68,7 @@ namespace TelmeNia
                     catch (Exception ex)
                     {
                         MessageBox.Show(FileName + " File Open Please Close It");
+                        return;
                     }
                 }
 
