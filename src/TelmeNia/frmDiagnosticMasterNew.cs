@@ -139,8 +139,8 @@ namespace TelmeNia
         void recordOpen()
         {
             frmPp4 f4 = new frmPp4();
-            ClearFld();
             checkSaveStatus();
+            ClearFld();
             tbbSave.Enabled = false;
             tbbModify.Enabled = true;
             tbbDeelet.Enabled = true;
@@ -191,7 +191,7 @@ namespace TelmeNia
                             }
                         }
                     }
-                    if (dt.Rows[0]["dgm_unit"] != DBNull.Value|| dt.Rows[0]["dgm_unit"].ToString() == "")
+                    if (dt.Rows[0]["dgm_unit"] != DBNull.Value && dt.Rows[0]["dgm_unit"].ToString() != "")
                     {
                         txtPow.Visible = true;
                         txtbase.Visible = true;
@@ -212,6 +212,10 @@ namespace TelmeNia
 
         void recordModify()
         {
+            if (code == 0)
+            {
+                return;
+            }
             updateFlg = true;
             saveStatus = true;
             tbbModify.Enabled = false;

@@ -771,6 +771,8 @@ namespace TelmeNia
 
         void recordModify()
         {
+            if (code == "")
+                return;
             tbbModify.Enabled = false;
             tbbSave.Enabled = true;
             tbbDeelet.Enabled = true;
@@ -999,7 +1001,7 @@ namespace TelmeNia
                 MessageBox.Show("Please Enter Test Name", "Test Name Not Found", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 comReport.Focus();
             }
-            else if (txtCommPer.Text == "")
+            else if (txtCommPer.Text == "" || !decimal.TryParse(txtCommPer.Text, out _))
             {
                 MessageBox.Show("Please Enter Quantity", "Inform", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 txtCommPer.Focus();
