@@ -49,7 +49,7 @@ public class ReportTests
         text = Printed(f);
         Assert.Matches(@"TOTAL\s+1070\.00", text);
         Assert.Contains("Page No. 2", text);
-        Assert.Matches(@"TOTAL\s+10\.00", text);
+        Assert.Matches(@"TOTAL\s+1080\.00", text);
 
         Lab.Exec("delete from billing_master");
         Assert.Contains("Record Not Found", Lab.Run(() => Printed(f)));
@@ -84,8 +84,24 @@ public class ReportTests
         Assert.Matches(a + @"\s+" + DateTime.Today.ToString("dd/MM/yyyy") + @"\s+Ravi\s+400\.00\s+75\.00", text);
         Assert.Matches(@"TOTAL\s+400\.00\s+75\.00", text);
         Assert.DoesNotContain("Sita", text);
+
+        for (int i = 0; i < 33; i++)
+        {
+            Lab.Exec("insert into billing_master (bm_code,bm_date,bm_pam_code,bm_dm_code,bm_tot_amt) values ('BM1" + i + "','" + YearStart.ToString("yyyy-MM-dd") + " 00:00:00','','DC20260100001',10)");
+        }
+        Printed(f);
+        Assert.Matches(@"TOTAL\s+730\.00\s+75\.00", Printed(f));
+        Lab.Exec("update billing_master set bm_dm_code='DC20260100001'");
+        text = Printed(f);
+        Assert.Contains("Page No. 2", text);
+        Assert.Matches(@"TOTAL\s+1130\.00\s+150\.00", text);
         Form preview = null;
         Dates(f, YearStart, YearEnd, p => { preview = p; p.Close(); });
         Assert.IsType<PrintPreviewDialog>(preview);
+
+        Lab.Exec("delete from doctor_master");
+        f = Lab.Open(new frmDoctorCommOnTestRpt());
+        Assert.Equal("Please Select Doctor", Dates(f, YearStart, YearEnd));
+        f.Close();
     }
 }

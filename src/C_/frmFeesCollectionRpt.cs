@@ -17,6 +17,7 @@ namespace TelmeNia
         bool pageFlog = false;
         int intCount = 0; int PageBeakAt = 49;
         int ip = 1;
+        decimal amt = 0;
         public frmFeesCollectionRpt()
         {
             InitializeComponent();
@@ -59,7 +60,7 @@ namespace TelmeNia
 
 
             int cnt = 0;
-            decimal amt = 0; int sl = 0;
+            int sl = 0;
 
             int pw = e.PageBounds.Width;
             int ph = e.PageBounds.Height;
@@ -223,12 +224,12 @@ namespace TelmeNia
             if (pageFlog == false)
             {
 
-                e.HasMorePages = false; intCount = 0; cnt = 0; ip = 1;
+                e.HasMorePages = false; intCount = 0; cnt = 0; ip = 1; amt = 0;
             }
             else
             {
 
-                if (dtx.Rows.Count == intCount) { pageFlog = false; intCount = 0; ip = 1; return; }
+                if (dtx.Rows.Count == intCount) { pageFlog = false; intCount = 0; ip = 1; amt = 0; return; }
                 e.HasMorePages = true;
 
 

@@ -27,7 +27,7 @@ namespace TelmeNia
 
         mdiConnection u = new mdiConnection();
         int intCount = 0, PageBeakAt = 34;
-        decimal totAmt = 0;
+        decimal totAmt = 0, dAmt = 0;
         int ip = 1;
         #endregion
        
@@ -251,7 +251,7 @@ namespace TelmeNia
         {
             int k = 0;
             string p = "";
-            decimal amt = 0, tot = 0,dAmt=0;
+            decimal amt = 0, tot = 0;
             int slNo = 0;
             
             int wideth = e.PageBounds.Width;
@@ -513,10 +513,16 @@ namespace TelmeNia
                     k = 0;
                     ip = 1;
                     totAmt = 0;
+                    dAmt = 0;
 
                 }
                 else if (dBill.Rows.Count == intCount)
                 {
+                    pageFlog = false;
+                    intCount = 0;
+                    ip = 1;
+                    totAmt = 0;
+                    dAmt = 0;
                     return;
                 }
                 else
@@ -551,6 +557,11 @@ namespace TelmeNia
             {
                 MessageBox.Show("From Date Can Not Be Greater Than From To Date", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 frmDate.Focus();
+            }
+            else if (comDoctor.SelectedValue == null)
+            {
+                MessageBox.Show("Please Select Doctor", "Doctor", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                comDoctor.Focus();
             }
             else
             {
