@@ -37,8 +37,13 @@ public class ReportWorkTests
     [Fact]
     public void ResultsAreSavedComeBackAndPrintWithUnitsAndRangesAndMarkTheTestPrinted()
     {
+        Lab.FreshDb();
+        frmResultEntry f = Lab.Open(new frmResultEntry());
+        Assert.Equal(new[] { "Please Select Bill No." }, Lab.Run(() => Lab.Click(f, "tbbPrint_Click")));
+        f.Close();
+
         string bill = Bill();
-        frmResultEntry f = ResultEntry(bill);
+        f = ResultEntry(bill);
         DataGridView grid = Lab.Get<DataGridView>(f, "grdView");
         Assert.Equal(2, grid.Rows.Count);
         grid.Rows[0].Cells[2].Value = "14.2";
@@ -65,6 +70,17 @@ public class ReportWorkTests
         Assert.Matches(@"Patient : Ravi\s+Doctor : Dr Rao", text);
         Assert.Matches(@"Haemoglobin\s+14\.2\s+g/dL\s+13-17", text);
         Assert.Matches(@"WBC Count\s+7500\s+/cumm\s+4000-11000", text);
+        f.Close();
+
+        for (int i = 3; i <= 60; i++)
+        {
+            Lab.Exec("insert into diagnostic_master (dgm_name) values ('Marker " + i + "')");
+            Lab.Exec("insert into diagnostic_details (dgd_dgm_id,dgd_gm_code) values (" + i + ",'GM20260100001')");
+        }
+        f = ResultEntry(bill);
+        doc = Lab.Get<PrintDocument>(f, "printDoc");
+        Assert.Contains("Marker 60", PrintedText.Of(doc, () => doc.Print()));
+        Assert.Contains("Haemoglobin", PrintedText.Of(doc, () => doc.Print()));
         f.Close();
     }
 

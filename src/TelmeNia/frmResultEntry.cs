@@ -27,6 +27,7 @@ namespace TelmeNia
         private PrintPreviewDialog printPrev;
 
         mdiConnection u = new mdiConnection();
+        int intCount = 0, PageBeakAt = 45;
         private System.ComponentModel.IContainer components = null;
 
         public frmResultEntry()
@@ -161,14 +162,21 @@ namespace TelmeNia
             e.Graphics.DrawLine(Pens.Black, 0, top, pRight, top);
             top += 5;
 
-            for (int j = 0; j < grdView.Rows.Count; j++)
+            for (int j = intCount; j < grdView.Rows.Count; j++)
             {
                 e.Graphics.DrawString(Convert.ToString(grdView.Rows[j].Cells[1].Value), f, Brushes.Black, (float)lenh[0], top);
                 e.Graphics.DrawString(Convert.ToString(grdView.Rows[j].Cells[2].Value), f, Brushes.Black, (float)lenh[1], top);
                 e.Graphics.DrawString(Convert.ToString(grdView.Rows[j].Cells[3].Value), f, Brushes.Black, (float)lenh[2], top);
                 e.Graphics.DrawString(Convert.ToString(grdView.Rows[j].Cells[4].Value), f, Brushes.Black, (float)lenh[3], top);
                 top += 20;
+                if ((j + 1) % PageBeakAt == 0 && j + 1 < grdView.Rows.Count)
+                {
+                    intCount = j + 1;
+                    e.HasMorePages = true;
+                    return;
+                }
             }
+            intCount = 0;
             e.HasMorePages = false;
         }
 
@@ -179,6 +187,11 @@ namespace TelmeNia
 
         private void tbbPrint_Click(object sender, EventArgs e)
         {
+            if (comBill.SelectedValue == null)
+            {
+                MessageBox.Show("Please Select Bill No.", "Bill No.", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             printPreview();
             u.getNonExecuteQuery("update billing_details set bd_rpt_done='Y' where bd_bm_code='" + Convert.ToString(comBill.SelectedValue).Replace("'", "''") + "' and bd_rnm_code='" + Convert.ToString(comReport.SelectedValue).Replace("'", "''") + "'");
         }
