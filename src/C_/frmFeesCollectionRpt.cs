@@ -60,7 +60,7 @@ namespace TelmeNia
 
 
             int cnt = 0;
-            int sl = 0;
+            int sl = intCount;
 
             int pw = e.PageBounds.Width;
             int ph = e.PageBounds.Height;

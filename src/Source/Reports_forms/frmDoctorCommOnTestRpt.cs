@@ -252,7 +252,7 @@ namespace TelmeNia
             int k = 0;
             string p = "";
             decimal amt = 0, tot = 0;
-            int slNo = 0;
+            int slNo = intCount;
             
             int wideth = e.PageBounds.Width;
             int height = e.PageBounds.Height;
