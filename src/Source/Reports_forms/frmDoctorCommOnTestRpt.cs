@@ -506,24 +506,16 @@ namespace TelmeNia
                 e.Graphics.DrawString(newString, f, Brushes.Black, 5, 20);
 
 
-                if (pageFlog == false)
+                if (pageFlog == false || dBill.Rows.Count == intCount)
                 {
                     e.HasMorePages = false;
+                    pageFlog = false;
                     intCount = 0;
                     k = 0;
                     ip = 1;
                     totAmt = 0;
                     dAmt = 0;
 
-                }
-                else if (dBill.Rows.Count == intCount)
-                {
-                    pageFlog = false;
-                    intCount = 0;
-                    ip = 1;
-                    totAmt = 0;
-                    dAmt = 0;
-                    return;
                 }
                 else
                 {
