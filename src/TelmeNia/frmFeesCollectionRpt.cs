@@ -1,12 +1,12 @@
-using global::System;
-using global::System.Collections.Generic;
-using global::System.Globalization;
-using global::System.Linq;
-using global::System.Text;
-using global::System.Windows.Forms;
-using global::System.Data;
-using global::System.Drawing;
-using global::System.Drawing.Printing;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
 namespace TelmeNia
 {
     public partial class frmFeesCollectionRpt : Form
