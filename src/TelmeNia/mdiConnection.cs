@@ -139,63 +139,57 @@ namespace TelmeNia
 
         public string getCodeGen(string tableName, string typeId, string fieldName)
         {
-            string nArray = "";
+            string retValue = "";
             try
             {
                 DataTable dt = this.getDataTable("select max(" + fieldName + ") as keyF from " + tableName);
-                DateTime time = DateTime.Now.Date;
-                string dt3 = Convert.ToString(time.Day);
-                time = DateTime.Now.Date;
-                string str2 = Convert.ToString(string.Format("{0:00}", Convert.ToInt16(time.Month)));
-                time = DateTime.Now.Date;
-                string str3 = Convert.ToString(time.Year);
-                string str = typeId + str3 + str2;
-                long num = 0L;
-                long num2 = 0L;
-                string str4 = "";
+                DateTime today = DateTime.Now.Date;
+                string month = string.Format("{0:00}", today.Month);
+                string year = Convert.ToString(today.Year);
+                string prefix = typeId + year + month;
+                long serialNo = 0L;
+                long maxKey = 0L;
                 if ((dt.Rows.Count == 0) || (dt.Rows[0]["keyF"] == DBNull.Value))
                 {
-                    return (str + "00001");
+                    return (prefix + "00001");
                 }
                 for (int i = 0; i <= (dt.Rows.Count - 1); i++)
                 {
-                    string str5 = dt.Rows[i]["keyF"].ToString();
-                    str4 = dt.Rows[i]["keyF"].ToString();
-                    str5 = str5.Substring(8);
-                    long num5 = Convert.ToInt64(str5) + 1L;
-                    long num4 = Convert.ToInt64(str4.Substring(2)) + 1L;
-                    if (num4 > num2)
+                    string key = dt.Rows[i]["keyF"].ToString();
+                    string lastSerial = key.Substring(8);
+                    long nextKey = Convert.ToInt64(key.Substring(2)) + 1L;
+                    if (nextKey > maxKey)
                     {
-                        num2 = num4;
-                        num = Convert.ToInt64(str5) + 1;
+                        maxKey = nextKey;
+                        serialNo = Convert.ToInt64(lastSerial) + 1;
                     }
                 }
-                if (num < 10L)
+                if (serialNo < 10L)
                 {
-                    return (str + "0000" + num);
+                    return (prefix + "0000" + serialNo);
                 }
-                if ((num >= 10L) && (num < 100L))
+                if ((serialNo >= 10L) && (serialNo < 100L))
                 {
-                    return (str + "000" + num);
+                    return (prefix + "000" + serialNo);
                 }
-                if ((num >= 100L) && (num < 1000L))
+                if ((serialNo >= 100L) && (serialNo < 1000L))
                 {
-                    return (str + "00" + num);
+                    return (prefix + "00" + serialNo);
                 }
-                if ((num >= 1000L) && (num < 0x2710L))
+                if ((serialNo >= 1000L) && (serialNo < 10000L))
                 {
-                    return (str + "0" + num);
+                    return (prefix + "0" + serialNo);
                 }
-                if ((num >= 0x2710L) && (num < 0x186a0L))
+                if ((serialNo >= 10000L) && (serialNo < 100000L))
                 {
-                    nArray = str + num;
+                    retValue = prefix + serialNo;
                 }
             }
             catch (Exception exception)
             {
                 MessageBox.Show(exception.ToString());
             }
-            return nArray;
+            return retValue;
         }
 
         public bool getCheckKeyValueExist(string tableName, string keyField, string keyValue)
@@ -213,7 +207,7 @@ namespace TelmeNia
 
         public string getReturnValue(string tableName, string retField, string keyField, string keyValue)
         {
-            string nArray = "";
+            string retValue = "";
             try
             {
                 DataTable dt = this.getDataTable("select " + retField + " from " + tableName + " where " + keyField + "=?", keyValue);
@@ -226,12 +220,12 @@ namespace TelmeNia
             {
                 MessageBox.Show(exception.ToString());
             }
-            return nArray;
+            return retValue;
         }
 
         public string getReturnValue(string tableName, string retField, string keyField, int keyValue)
         {
-            string nArray = "";
+            string retValue = "";
             try
             {
                 DataTable dt = this.getDataTable("select " + retField + " from " + tableName + " where " + keyField + "=" + keyValue);
@@ -244,12 +238,12 @@ namespace TelmeNia
             {
                 MessageBox.Show(exception.ToString());
             }
-            return nArray;
+            return retValue;
         }
 
         public string getRetrPaidVou(string frmType, string frmCode)
         {
-            string nArray = "";
+            string retValue = "";
             string sqlStr = "";
             DataTable dt = new DataTable();
             switch (frmType)
@@ -257,19 +251,19 @@ namespace TelmeNia
                 case "O":
                     sqlStr = "select * from account_master where am_code=?";
                     dt = this.getDataTable(sqlStr, frmCode);
-                    return dt.Rows.Count > 0 ? dt.Rows[0]["am_description"].ToString() : nArray;
+                    return dt.Rows.Count > 0 ? dt.Rows[0]["am_description"].ToString() : retValue;
 
                 case "S":
                     sqlStr = "select sfm_first_name+' '+sfm_last_name as SFNAME from staff_master where sfm_code=?";
                     dt = this.getDataTable(sqlStr, frmCode);
-                    return dt.Rows.Count > 0 ? dt.Rows[0]["SFNAME"].ToString() : nArray;
+                    return dt.Rows.Count > 0 ? dt.Rows[0]["SFNAME"].ToString() : retValue;
 
                 case "T":
                     sqlStr = "select sm_first_name+' '+sm_last_name as SFNAME from student_master where sm_code=?";
                     dt = this.getDataTable(sqlStr, frmCode);
-                    return dt.Rows.Count > 0 ? dt.Rows[0]["SFNAME"].ToString() : nArray;
+                    return dt.Rows.Count > 0 ? dt.Rows[0]["SFNAME"].ToString() : retValue;
             }
-            return nArray;
+            return retValue;
         }
 
         public byte[] ReadByteArrayFromFile(string fileName)
