@@ -262,7 +262,7 @@ namespace TelmeNia
         {
             if (MessageBox.Show("Are You Want To Save Record?", "Confirm Save", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                int Unit = 0; 
+                int access = 0; 
                 if (checkValidFld())
                 {
                     u.mdiConn();
@@ -295,252 +295,252 @@ namespace TelmeNia
                     dr["ua_um_code"] = u.getReturnValue("user_master", "um_code", "um_name", txtUserName.Text.Trim());
                     if (ckdExamTypemaster.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
-                    dr["ua_etm"] = Unit;
+                    dr["ua_etm"] = access;
 
 
                     if (chkdReportNameMaster.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
-                    dr["ua_rnm"] = Unit;
+                    dr["ua_rnm"] = access;
 
                     if (chkPatientMaster.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
-                    dr["ua_pam"] = Unit;
+                    dr["ua_pam"] = access;
 
                     if (ckdDoctorMaster.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
-                    dr["ua_dom"] = Unit;
+                    dr["ua_dom"] = access;
 
                     if (chkDoctorCommissionMaster.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
-                    dr["ua_dtm"] = Unit;
+                    dr["ua_dtm"] = access;
 
 
 
 
                     if (chkDiagnosticMaster.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_dgm"] = Unit;
+                    dr["ua_dgm"] = access;
 
 
 
 
                     if (chkPathBill .Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_pbg"] = Unit;
+                    dr["ua_pbg"] = access;
 
 
 
 
                     if (chkPathologyEntry.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_pre"] = Unit;
+                    dr["ua_pre"] = access;
 
 
 
 
                     if (chkRptDelivEntry.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_rde"] = Unit;
+                    dr["ua_rde"] = access;
 
                     if (ckdBillCollectionRpt.Checked )
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_bcr"] = Unit;
+                    dr["ua_bcr"] = access;
 
                     if (ckdDueCollectRpt.Checked )
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_dcr"] = Unit;
+                    dr["ua_dcr"] = access;
 
                     if (ckdDoctorCommRpt .Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_dcm"] = Unit;
+                    dr["ua_dcm"] = access;
                     if (ckdCommOnReport .Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_dar"] = Unit;
+                    dr["ua_dar"] = access;
 
                     if (ckdCollOnUser .Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_coll"] = Unit;
+                    dr["ua_coll"] = access;
 
                     if (ckdAddNewUser.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_anu"] = Unit;
+                    dr["ua_anu"] = access;
 
                     if (ckdChangePassWord   .Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_cpw"] = Unit;
+                    dr["ua_cpw"] = access;
 
                     if (ckdUserAccess .Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_uas"] = Unit;
+                    dr["ua_uas"] = access;
 
                     if (ckdBackUp.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_bak"] = Unit;
+                    dr["ua_bak"] = access;
 
                     if (ckdRestore.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_res"] = Unit;
+                    dr["ua_res"] = access;
 
                     if (chkdDocSign.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_doc_sign"] = Unit;
+                    dr["ua_doc_sign"] = access;
 
                     if (chkdRptDelivRpt.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_rd"] = Unit;
+                    dr["ua_rd"] = access;
 
                     if (chkdSearch.Checked)
                     {
-                        Unit = 1;
+                        access = 1;
                     }
                     else
                     {
-                        Unit = 0;
+                        access = 0;
                     }
 
-                    dr["ua_srh"] = Unit;
+                    dr["ua_srh"] = access;
 
                     if (updateFlg == false)
                         dt.Rows.Add(dr);
