@@ -103,16 +103,16 @@ namespace TelmeNia
 
         private void recordOpen()
         {
-            frmPp4 ToolT = new frmPp4();
+            frmPp4 p4 = new frmPp4();
             checkSaveStatus();
             ClearFld();
             tbbSave.Enabled = false;
             tbbModify.Enabled = true;
             tbbDeelet.Enabled = true;
             GlobalStaicClass.sqlString = "select gm_code as CODE,gm_name as EXAMTYPE,rnm_name as REPORTNAME, gm_rate as RATE from group_master,report_name_master where gm_rnm_code=rnm_code order by gm_code desc";
-            if (ToolT.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            if (p4.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
-                code = Convert.ToString(ToolT.txtCode.Text);
+                code = p4.txtCode.Text;
                 if (code == "")
                 {
                     tbbModify.Enabled = false;

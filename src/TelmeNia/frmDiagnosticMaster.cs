@@ -50,7 +50,7 @@ namespace TelmeNia
             if (dt.Rows.Count > 0)
             {
 
-                this.ComGroup.DataSource = (DataTable)dt;
+                this.ComGroup.DataSource = dt;
                 this.ComGroup.DisplayMember = "gm_name";
                 this.ComGroup.ValueMember = "gm_code";
             }
@@ -62,7 +62,7 @@ namespace TelmeNia
             if (dt.Rows.Count > 0)
             {
 
-                this.ckdListBox.DataSource = (DataTable)dt;
+                this.ckdListBox.DataSource = dt;
                 this.ckdListBox.DisplayMember = "gm_name";
                 this.ckdListBox.ValueMember = "gm_code";
             }

@@ -104,15 +104,15 @@ namespace TelmeNia
                 string sql = ss;
                 DataTable lTable = new DataTable();
                 lTable = u.getDataTable(sql);
-                string abc = comCol.Text;
+                string colName = comCol.Text;
 
                 if (comCol.Text == "Id")
                 {
-                    lTable.DefaultView.RowFilter = abc + "=" + Convert.ToInt64(txtFind.Text);
+                    lTable.DefaultView.RowFilter = colName + "=" + Convert.ToInt64(txtFind.Text);
                 }
                 else
                 {
-                    lTable.DefaultView.RowFilter = Convert.ToString(abc) + " like " + "'" + txtFind.Text.Replace("'", "''") + "%'";
+                    lTable.DefaultView.RowFilter = colName + " like " + "'" + txtFind.Text.Replace("'", "''") + "%'";
                 }
                 if (lTable.DefaultView.Count == 0)
                 {

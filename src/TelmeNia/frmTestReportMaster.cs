@@ -509,7 +509,7 @@ namespace TelmeNia
             }
             else
             {
-                code = Convert.ToString(pp4.txtCode.Text);
+                code = pp4.txtCode.Text;
                 if (code == "")
                 {
                     return;
