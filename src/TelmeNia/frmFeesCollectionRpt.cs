@@ -221,15 +221,14 @@ namespace TelmeNia
             e.Graphics.DrawString(Trial, f, Brushes.Black, (float)5, 20);
 
 
-            if (pageFlog == false)
+            if (pageFlog == false || dtx.Rows.Count == intCount)
             {
 
-                e.HasMorePages = false; intCount = 0; cnt = 0; ip = 1; amt = 0;
+                e.HasMorePages = false; pageFlog = false; intCount = 0; cnt = 0; ip = 1; amt = 0;
             }
             else
             {
 
-                if (dtx.Rows.Count == intCount) { pageFlog = false; intCount = 0; ip = 1; amt = 0; return; }
                 e.HasMorePages = true;
 
 
