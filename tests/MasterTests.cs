@@ -66,6 +66,7 @@ public class MasterTests
         Lab.Run(() => Lab.Click(f, "tbbOpen_Click"), onForm: Lab.Pick(code));
         Assert.Equal("Haematology", name.Text);
         Lab.Run(() => Lab.Get<Button>(f, "tbbSave").PerformClick());
+        Lab.Run(() => Lab.Call(f, "frmCustomerMaster_KeyDown", null, new KeyEventArgs(Keys.F10)));
         Assert.Equal(1, Lab.Query("select * from group_master").Rows.Count);
         Lab.Click(f, "tbbModify_Click");
         name.Text = "Blood";
@@ -186,6 +187,8 @@ public class MasterTests
         Lab.Run(() => Lab.Click(f, "tbbOpen_Click"), onForm: Lab.Pick(code));
         Assert.Equal(1, grid.Rows.Count);
         Assert.Equal("Dr Rao", doctor.Text);
+        Lab.Run(() => Lab.Call(f, "frmStudentMaster_KeyDown", null, new KeyEventArgs(Keys.F10)));
+        Assert.Equal(1, Lab.Query("select * from doctor_comm_master").Rows.Count);
         Lab.Click(f, "tbbModify_Click");
         grid.Rows[0].Cells[3].Value = "15";
         Lab.Run(() => Lab.Click(f, Save));

@@ -297,7 +297,10 @@ namespace TelmeNia
                     recordModify();
                     break;
                 case Keys.F10:
-                    recordSave();
+                    if (tbbSave.Enabled)
+                    {
+                        recordSave();
+                    }
                     break;
 
             }

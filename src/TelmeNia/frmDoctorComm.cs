@@ -938,7 +938,10 @@ namespace TelmeNia
                     break;
 
                 case Keys.F10:
-                    recordSave();
+                    if (tbbSave.Enabled)
+                    {
+                        recordSave();
+                    }
                     break;
                 case Keys.F9:
                    break;
